@@ -67,9 +67,10 @@ namespace DecimalChanger
                 BinaryTextBox.Text  = Convert.ToString(decimalValue, 2); /* updates binary-text-box*/
                 // Negatives print as two's complement: -1 gives FFFFFFFF.
                 HexTextBox.Text     = decimalValue.ToString("X");
-                // The cast keeps the low 16 bits; 65 gives A.
-                StringTextBox.Text  = string.Format("{0}", 
-                                        (char)Convert.ToInt32(DecimalTextBox.Text));
+                // A value that fits a char shows it (65 gives A); any other empties the box, as
+                // the char would be cut to its low 16 bits and fed back to Binary and Decimal.
+                StringTextBox.Text  = decimalValue < 0 || decimalValue > char.MaxValue ? string.Empty
+                                        : string.Format("{0}", (char)Convert.ToInt32(DecimalTextBox.Text));
             }    
         }
 
@@ -79,6 +80,8 @@ namespace DecimalChanger
             {
                 // A 0x prefix is accepted, and FFFFFFFF reads as -1.
                 DecimalTextBox.Text     = string.Format("{0}", Convert.ToInt32(HexTextBox.Text, 16));
+                // Decimal writes the box back in capitals, which puts the caret at the start.
+                HexTextBox.SelectionStart = HexTextBox.Text.Length;
             }
             catch (FormatException)
             {

@@ -46,6 +46,27 @@ namespace DecimalChanger.Tests
         }
 
         [Fact]
+        public void LowercaseHexKeepsTheCaretAtTheEndWhileTyping()
+        {
+            this["Hex"] = "a";
+            ((System.Windows.Forms.TextBox)form.Controls["HexTextBox"]).SelectedText = "b";
+            Assert.Equal("AB", this["Hex"]);
+            Assert.Equal("171", this["Decimal"]);
+        }
+
+        [Theory]
+        [InlineData("Decimal", "-1", "-1")]
+        [InlineData("Hex", "11170", "70000")]
+        public void ValueOutsideCharRangeIsKeptAndEmptiesTheStringBox(string box, string text, string decimalText)
+        {
+            this["Decimal"] = "65";
+            this[box] = text;
+            Assert.Equal(decimalText, this["Decimal"]);
+            Assert.Equal(text, this[box]);
+            Assert.Equal("", this["String"]);
+        }
+
+        [Fact]
         public void StringBoxFillsBinaryDecimalAndHexFromItsFirstCharacter()
         {
             this["String"] = "Zebra";
