@@ -70,7 +70,7 @@ namespace DecimalChanger
                 // A value that fits a char shows it (65 gives A); any other empties the box, as
                 // the char would be cut to its low 16 bits and fed back to Binary and Decimal.
                 StringTextBox.Text  = decimalValue < 0 || decimalValue > char.MaxValue ? string.Empty
-                                        : string.Format("{0}", (char)Convert.ToInt32(DecimalTextBox.Text));
+                                        : string.Format("{0}", (char)decimalValue);
             }    
         }
 
